@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class FlyerTarget : MonoBehaviour
+{
+    public IconFlyer.FlyerType flyerType;
+}

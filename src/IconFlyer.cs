@@ -1,0 +1,7 @@
+public class IconFlyer
+{
+    public enum FlyerType
+    {
+        Time
+    }
+}

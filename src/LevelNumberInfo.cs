@@ -1,0 +1,10 @@
+public class LevelNumberInfo : ICloneable
+{
+    public int LevelNumber
+    {
+        get;
+        set;
+    }
+
+    public object Clone() => MemberwiseClone();
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class LimitationMask : MonoBehaviour
+{
+    public GameLimitationForUI[] visibleMaskSettings;
+}

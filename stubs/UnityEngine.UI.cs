@@ -1,0 +1,2 @@
+// Stand-in for Unity's UI: named, not used.
+namespace UnityEngine.UI;
