@@ -49,12 +49,7 @@ public class BuildingInfo : ICloneable
         if(CollectedRewardsOnLevels != null)
         {
             // Clone returns object, hence the cast back; a null list stays null in the copy.
-            List<object> ret = CollectedRewardsOnLevels.Select(x =>
-            {
-                return x.Clone();
-            }).ToList();
-
-            buildingInfo.CollectedRewardsOnLevels = ret.Cast<LevelNumberInfo>().ToList();
+            buildingInfo.CollectedRewardsOnLevels = CollectedRewardsOnLevels.Select(x => x.Clone()).Cast<LevelNumberInfo>().ToList();
         }
 
         return buildingInfo;
