@@ -3,7 +3,7 @@ using UnityEngine;
 using MEC;
 using EleckTek;
 
-[RequireComponent(typeof(EleckTek.PauseController))]
+[RequireComponent(typeof(PauseController))]
 public class GamePauseController : MonoBehaviour
 {
     public static GamePauseController main;
@@ -37,18 +37,18 @@ public class GamePauseController : MonoBehaviour
 
     public void AddSlots()
     {
-        Controller.gameObjectAttributes.Add(new EleckTek.PauseTypes.GameObjectAttributes
+        Controller.gameObjectAttributes.Add(new PauseTypes.GameObjectAttributes
         {
             gameObject = Slot.folder.gameObject,
-            affects = EleckTek.PauseTypes.GameObjectAttributes.PausingAffects.NonPausableScripts
+            affects = PauseTypes.GameObjectAttributes.PausingAffects.NonPausableScripts
         });
     }
     public void RemoveSlots()
     {
         // Removes only the first entry for the slot folder, so each AddSlots call needs its own
         // RemoveSlots; Find returns null when no entry exists.
-        EleckTek.PauseTypes.GameObjectAttributes key = Controller.gameObjectAttributes.Find(x => x.gameObject == Slot.folder.gameObject);
-        if(key != null)
-        Controller.gameObjectAttributes.Remove(key);
+        PauseTypes.GameObjectAttributes entry = Controller.gameObjectAttributes.Find(x => x.gameObject == Slot.folder.gameObject);
+        if(entry != null)
+        Controller.gameObjectAttributes.Remove(entry);
     }
 }
