@@ -29,11 +29,11 @@ public class TimerOnStartLevel : MonoBehaviour
             }
             Launcher.MoveToTargetUI(target.gameObject, () => FindTarget(), flyerIcon, () =>
             {
-                var effect = flyerIcon.GetComponent<PoolObject>();
-                effect.ReturnToPool();
+                var poolObject = flyerIcon.GetComponent<PoolObject>();
+                poolObject.ReturnToPool();
 
                 // Target needs a TimerArea child with an Animation.
-                var Area = target.transform.Find("TimerArea");
+                var Area = target.Find("TimerArea");
                 var anim = Area.GetComponent<Animation>();
                 anim.Play();
             });
@@ -48,7 +48,7 @@ public class TimerOnStartLevel : MonoBehaviour
         // Needs a Time FlyerTarget whose LimitationMask shows the Time limit, and every Time
         // target must carry a LimitationMask; with no match, target.transform throws.
         var target = FindObjectsOfType<FlyerTarget>().FirstOrDefault(x => x.flyerType == IconFlyer.FlyerType.Time &&
-                                                                               x.gameObject.GetComponent<LimitationMask>().visibleMaskSettings.Contains(GameLimitationForUI.Time));
+                                                                               x.GetComponent<LimitationMask>().visibleMaskSettings.Contains(GameLimitationForUI.Time));
         return target.transform;
     }
 }
